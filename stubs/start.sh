@@ -7,6 +7,7 @@
 # With no display it runs under xvfb-run -a.
 set -e
 top=$(cd "$(dirname "$0")/.." && pwd)
+exe="$top/src/bin/Debug/net48/FileSplitter.exe"
 dotnet build "$top/src/FileSplitter.csproj" -nologo -v q
 mkdir -p "$top/run/http:"
 ln -sfn / "$top/run/C:"
@@ -14,6 +15,6 @@ ln -sfn "$top/stubs/browser.sh" "$top/run/http:/www.author-site.example"
 cd "$top/run"
 export MONO_IOMAP=all
 if [ -z "$DISPLAY" ]; then
-    exec xvfb-run -a mono "$top/src/bin/Debug/net48/FileSplitter.exe" "$@"
+    exec xvfb-run -a mono "$exe" "$@"
 fi
-exec mono "$top/src/bin/Debug/net48/FileSplitter.exe" "$@"
+exec mono "$exe" "$@"
