@@ -158,9 +158,11 @@ namespace FileSplitter
                 return;
             }
 
+            FileStream fsRead = null;
+            FileStream fsWrite = null;
             try
             {
-                FileStream fsRead = new FileStream(this.txtSptSourceFile.Text, FileMode.Open, FileAccess.Read, FileShare.None);
+                fsRead = new FileStream(this.txtSptSourceFile.Text, FileMode.Open, FileAccess.Read, FileShare.None);
                 BinaryReader br = new BinaryReader(fsRead);
 
                 // Ceiling division: a 5 MB file cut into 2 MB pieces gives 2 full pieces plus a 1
@@ -193,7 +195,7 @@ namespace FileSplitter
                     string finalSavePath = savePath.ToString();
 
                     // FileMode.Create overwrites an existing piece of the same name.
-                    FileStream fsWrite = new FileStream(finalSavePath, FileMode.Create);
+                    fsWrite = new FileStream(finalSavePath, FileMode.Create);
                     BinaryWriter bw = new BinaryWriter(fsWrite);
 
                     if (_bufferSize >= splitBytes)
@@ -234,11 +236,23 @@ namespace FileSplitter
 
                 MessageBox.Show("文件分割完毕！");
             }
-            catch (FileNotFoundException ex)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
-                // Only FileNotFoundException is handled here; other I/O exceptions propagate out
-                // of the handler.
+                // A missing source or save folder, a locked file, a full disk or a folder that may
+                // not be written to is reported here.
                 MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                // Closes what an exception left open, so the source is not kept locked.
+                if (fsWrite != null)
+                {
+                    fsWrite.Close();
+                }
+                if (fsRead != null)
+                {
+                    fsRead.Close();
+                }
             }
 
             #endregion
@@ -403,54 +417,75 @@ namespace FileSplitter
                 // The typed name gets the pieces' extension appended.
                 combinedSavePath = new Regex(@"[\\\/]$").Replace(this.txtCbnSourcePath.Text, "") + @"\" + this.txtCbnFinishedName.Text + "." + (optimalResults.GetByIndex(this._choiceResult) as Match).Groups[3].ToString();
             }
-            // FileMode.Create replaces any existing file of this name.
-            FileStream fsWrite = new FileStream(combinedSavePath, FileMode.Create, FileAccess.Write, FileShare.None);
-            BinaryWriter bw = new BinaryWriter(fsWrite);
-            for (int i = 0; i < levels; i++)
+            FileStream fsWrite = null;
+            FileStream fsRead = null;
+            try
             {
-                FileStream fsRead = new FileStream(finalPaths[i], FileMode.Open);
-                BinaryReader br = new BinaryReader(fsRead);
-
-                // The cast relies on each piece fitting in an int, which holds for pieces made by
-                // the splitter since their size is capped below int.MaxValue.
-                int lenght = (int)fsRead.Length;
-
-                if (_bufferSize >= lenght)
+                // FileMode.Create replaces any existing file of this name.
+                fsWrite = new FileStream(combinedSavePath, FileMode.Create, FileAccess.Write, FileShare.None);
+                BinaryWriter bw = new BinaryWriter(fsWrite);
+                for (int i = 0; i < levels; i++)
                 {
-                    bw.Write(br.ReadBytes(lenght));
+                    fsRead = new FileStream(finalPaths[i], FileMode.Open);
+                    BinaryReader br = new BinaryReader(fsRead);
+
+                    // The cast relies on each piece fitting in an int, which holds for pieces made
+                    // by the splitter since their size is capped below int.MaxValue.
+                    int lenght = (int)fsRead.Length;
+
+                    if (_bufferSize >= lenght)
+                    {
+                        bw.Write(br.ReadBytes(lenght));
+                    }
+                    else
+                    {
+                        int x = lenght - _bufferSize;
+                        do
+                        {
+                            bw.Write(br.ReadBytes(_bufferSize));
+                            x -= _bufferSize;
+                        }
+                        while (x >= 0);
+                        if (x + _bufferSize > 0)
+                        {
+                            bw.Write(br.ReadBytes(_bufferSize + x));
+                        }
+                    }
+
+                    br.Close();
+
+                    fsRead.Close();
+
+                    this.prgCbn.Value = i + 1;
                 }
-                else
+                bw.Close();
+                fsWrite.Close();
+
+                // Pieces are deleted only after all of them have been copied and the output
+                // closed; an exception earlier leaves them in place.
+                foreach (string msg in finalPaths)
                 {
-                    int x = lenght - _bufferSize;
-                    do
-                    {
-                        bw.Write(br.ReadBytes(_bufferSize));
-                        x -= _bufferSize;
-                    }
-                    while (x >= 0);
-                    if (x + _bufferSize > 0)
-                    {
-                        bw.Write(br.ReadBytes(_bufferSize + x));
-                    }
+                    File.Delete(msg);
                 }
 
-                br.Close();
-
-                fsRead.Close();
-
-                this.prgCbn.Value = i + 1;
+                MessageBox.Show("成功合并！");
             }
-            bw.Close();
-            fsWrite.Close();
-
-            // Pieces are deleted only after all of them have been copied and the output closed; an
-            // exception earlier leaves them in place.
-            foreach (string msg in finalPaths)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
-                File.Delete(msg);
+                MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-
-            MessageBox.Show("成功合并！");
+            finally
+            {
+                // Closes what an exception left open, so the output is not kept locked.
+                if (fsWrite != null)
+                {
+                    fsWrite.Close();
+                }
+                if (fsRead != null)
+                {
+                    fsRead.Close();
+                }
+            }
 
             #endregion
         }

@@ -66,7 +66,7 @@ namespace FileSplitter.Tests
         }
 
         [Fact]
-        public void Split_ShowsRemindersForBadFieldsAndAnErrorForAMissingSource()
+        public void Split_ShowsRemindersForBadFieldsAndErrorsForAMissingSourceOrSaveFolder()
         {
             WriteSource("a.bin", 1000);
             RunProgram(form =>
@@ -86,6 +86,11 @@ namespace FileSplitter.Tests
                 List<string> boxes = Split(form, "C:/w/none.bin", "C:/w", "1");
                 Assert.Equal("", reminder.Text);
                 Assert.StartsWith("错误: ", Assert.Single(boxes));
+
+                // Declining to make the save folder ends in an error box too.
+                boxes = Split(form, "C:/w/a.bin", "C:/w/out", "1", DialogResult.No);
+                Assert.Equal(2, boxes.Count);
+                Assert.StartsWith("错误: ", boxes[1]);
             });
             Assert.Equal(new[] { "a.bin" }, Directory.GetFileSystemEntries(Real("")).Select(Path.GetFileName));
         }
@@ -112,6 +117,13 @@ namespace FileSplitter.Tests
             RunProgram(form =>
             {
                 Split(form, "C:/w/a.bin", "C:/w/out", "1");
+                // A piece that another program holds open ends in an error box.
+                using (File.Open(Real("out/a[002].bin.spt"), FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    Assert.StartsWith("错误: ", Assert.Single(Combine(form, "C:/w/out", true, "")));
+                }
+                File.Delete(Real("out/a.bin"));
+
                 File.Delete(Real("out/a[002].bin.spt"));
                 File.Delete(Real("out/a[003].bin.spt"));
                 Assert.Equal(new[] { "缺失文件: 缺失文件\"a[002].bin.spt\"\r\n缺失文件\"a[003].bin.spt\"\r\n" }, Combine(form, "C:/w/out", true, ""));
@@ -287,9 +299,9 @@ namespace FileSplitter.Tests
 
         /// <summary>
         /// Clicks a button of frmMain. Each window that opens meanwhile is listed as "caption: text"
-        /// and handed to answer when that is given, else answered Yes (a message box) or closed.
+        /// and handed to answer when that is given, else answered with reply (a message box) or closed.
         /// </summary>
-        private static List<string> Click(frmMain form, string button, Action<Form> answer = null)
+        private static List<string> Click(frmMain form, string button, Action<Form> answer = null, DialogResult reply = DialogResult.Yes)
         {
             var shown = new List<string>();
             Exception error = null;
@@ -308,7 +320,7 @@ namespace FileSplitter.Tests
                         }
                         else
                         {
-                            window.DialogResult = DialogResult.Yes;
+                            window.DialogResult = reply;
                         }
                     }
                     catch (Exception ex)
@@ -330,12 +342,12 @@ namespace FileSplitter.Tests
             return shown;
         }
 
-        private static List<string> Split(frmMain form, string source, string folder, string size)
+        private static List<string> Split(frmMain form, string source, string folder, string size, DialogResult reply = DialogResult.Yes)
         {
             Find<TextBox>(form, "txtSptSourceFile").Text = source;
             Find<TextBox>(form, "txtSptSavePath").Text = folder;
             Find<ComboBox>(form, "cboSplitSize").Text = size;
-            return Click(form, "btnSptExecute");
+            return Click(form, "btnSptExecute", null, reply);
         }
 
         private static List<string> Combine(frmMain form, string folder, bool useOriginalName, string name, Action<Form> answer = null)
