@@ -463,9 +463,9 @@ namespace FileSplitter
 
                 // Pieces are deleted only after all of them have been copied and the output
                 // closed; an exception earlier leaves them in place.
-                foreach (string msg in finalPaths)
+                foreach (string piecePath in finalPaths)
                 {
-                    File.Delete(msg);
+                    File.Delete(piecePath);
                 }
 
                 MessageBox.Show("成功合并！");
