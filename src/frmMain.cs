@@ -431,15 +431,15 @@ namespace FileSplitter
 
                     // The cast relies on each piece fitting in an int, which holds for pieces made
                     // by the splitter since their size is capped below int.MaxValue.
-                    int lenght = (int)fsRead.Length;
+                    int length = (int)fsRead.Length;
 
-                    if (_bufferSize >= lenght)
+                    if (_bufferSize >= length)
                     {
-                        bw.Write(br.ReadBytes(lenght));
+                        bw.Write(br.ReadBytes(length));
                     }
                     else
                     {
-                        int x = lenght - _bufferSize;
+                        int x = length - _bufferSize;
                         do
                         {
                             bw.Write(br.ReadBytes(_bufferSize));
